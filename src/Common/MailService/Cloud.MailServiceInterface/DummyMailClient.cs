@@ -1,5 +1,4 @@
 using JalneTec.Common.Logging;
-using NLog;
 using System.Threading.Tasks;
 
 namespace Cloud.MailServiceInterface {
